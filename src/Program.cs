@@ -33,7 +33,7 @@ namespace UDPRaceResultScraper
                     {
                         // A missing executable throws here, and nothing catches it, so the loop
                         // ends.
-                        Process.Start(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "UDPResultScraper\\UDPRaceResultScraper.exe"));
+                        Process.Start(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "UDPResultScraper\\UDPRaceResultScraper.exe"))?.Dispose();
                     }
                 }
             }
