@@ -10,8 +10,6 @@ namespace UDPRaceResultScraper
     {
         static void Main(string[] args)
         {
-            var processes = Process.GetProcesses();
-
             while (true)
             {
 
